@@ -10,10 +10,10 @@ namespace SchoolData
 	public class SchoolContext : DbContext
 	{
         /// <summary>
-        /// Passed to the DbContext base. Pooling=False makes every open create a new physical
-        /// connection.
+        /// Passed to the DbContext base: the School database file named by the SCHOOL_DB setting.
+        /// Pooling=False makes every open create a new physical connection.
         /// </summary>
-        static string conn = "Data Source=192.168.0.96;Initial Catalog=School;Persist Security Info=True;User ID=sa;Password=<password>;Pooling=False";
+        static string conn = "Data Source=" + (System.Environment.GetEnvironmentVariable("SCHOOL_DB") ?? "School.db") + ";Pooling=False";
 		public SchoolContext() : base(conn)
 		{
 	    }
@@ -31,8 +31,8 @@ namespace SchoolData
 
 		protected override void OnModelCreating(DbModelBuilder modelBuilder)
 		{
-			// Stops EF from using the EdmMetadata table to check the model against the database.
-			modelBuilder.Conventions.Remove<IncludeMetadataConvention>();
+			// Stops EF from checking the model against the database.
+			Database.SetInitializer<SchoolContext>(null);
 			// Explicit mapping classes set the tables, keys and relations, in place of the default
 			// conventions.
 			modelBuilder.Configurations.Add(new SchoolModelCreateByPowerTools.Mapping.CourseMap());

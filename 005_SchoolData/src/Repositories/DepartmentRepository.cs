@@ -25,7 +25,8 @@ namespace SchoolData.Repositories
 
         }
         public void AddDepartment (Department department) {
-           
+           _schoolContext.Departments.Add(department);
+           _schoolContext.SaveChanges();
         }
 
 

@@ -8,6 +8,6 @@ namespace SilverlightApplication20110612.Web {
     /// operations can be called.
     /// </summary>
     [EnableClientAccess()]
-    public class DomainServiceSchool : DomainService {
+    public partial class DomainServiceSchool : DomainService {
     }
 }

@@ -14,7 +14,7 @@ namespace SilverlightApplication20110612.Web
     /// Domain service whose public parameterless methods returning IEnumerable of an entity are
     /// exposed as query operations to client applications.
     /// </summary>
-    public class DomainServiceSchool : DomainService
+    public partial class DomainServiceSchool : DomainService
     {
         public IEnumerable<Department> GetDepartments()
         {
