@@ -212,7 +212,7 @@ namespace SchoolModelCreateByPowerTools.Entities
         /// <summary>
         /// Gets the 'Department' value.
         /// </summary>
-        [Association("Courses1234", "CourseID", "DepartmentID")]
+        [Association("Courses1234", "DepartmentID", "DepartmentID")]
         public Department Department
         {
             get
@@ -223,7 +223,7 @@ namespace SchoolModelCreateByPowerTools.Entities
                 if ((this._department == null))
                 {
                     // Filter for the reference: a Department matches when its DepartmentID equals
-                    // this course's CourseID, as written in FilterDepartment below.
+                    // this course's DepartmentID, as written in FilterDepartment below.
                     this._department = new EntityRef<Department>(this, "Department", this.FilterDepartment);
                 }
                 return this._department.Entity;
@@ -251,8 +251,8 @@ namespace SchoolModelCreateByPowerTools.Entities
         /// </returns>
         private bool FilterDepartment(Department entity)
         {
-            // With CourseID 5, only a Department whose DepartmentID is 5 is accepted.
-            return (entity.DepartmentID == this.CourseID);
+            // With DepartmentID 5, only a Department whose DepartmentID is 5 is accepted.
+            return (entity.DepartmentID == this.DepartmentID);
         }
         /// <summary>
         /// Returns the value of the key for this instance.
