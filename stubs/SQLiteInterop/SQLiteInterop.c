@@ -46,56 +46,35 @@ EXPORT int SIdbbe1b52f304f379(sqlite3_stmt *stmt) { return sqlite3_finalize(stmt
 EXPORT int SI7a4943591207dd14(sqlite3_stmt *stmt) { return sqlite3_reset(stmt); }
 EXPORT int SI9c6d7cd7b7d38055(sqlite3_stmt *stmt) { return sqlite3_step(stmt); }
 
-/* sqlite3_changes_interop, sqlite3_changes, sqlite3_last_insert_rowid, sqlite3_get_autocommit */
+/* sqlite3_changes_interop, sqlite3_get_autocommit */
 EXPORT int SI6e6c544c028b2de9(sqlite3 *db) { return sqlite3_changes(db); }
-EXPORT int SIf216ef3874529d42(sqlite3 *db) { return sqlite3_changes(db); }
-EXPORT sqlite3_int64 SI3f596ca698b243fc(sqlite3 *db) { return sqlite3_last_insert_rowid(db); }
 EXPORT int SI3d45b939740dff51(sqlite3 *db) { return sqlite3_get_autocommit(db); }
 
-/* sqlite3_errmsg_interop, sqlite3_errcode, sqlite3_extended_errcode, sqlite3_extended_result_codes, sqlite3_errstr */
+/* sqlite3_errmsg_interop: the message of a failed call */
 EXPORT const char *SI9bf461db9bf83c22(sqlite3 *db, int *len) { return with_len(sqlite3_errmsg(db), len); }
-EXPORT int SI45d842f2d2322061(sqlite3 *db) { return sqlite3_errcode(db); }
-EXPORT int SI03ee1370ff2172fd(sqlite3 *db) { return sqlite3_extended_errcode(db); }
-EXPORT int SI07646c0ac405baf1(sqlite3 *db, int onoff) { return sqlite3_extended_result_codes(db, onoff); }
-EXPORT const char *SIdfd4d81e1791b463(int rc) { return sqlite3_errstr(rc); }
 
 /* sqlite3_busy_timeout */
 EXPORT int SI8e33e5864c547f3f(sqlite3 *db, int ms) { return sqlite3_busy_timeout(db, ms); }
 
-/* sqlite3_libversion, sqlite3_libversion_number, sqlite3_sourceid, interop_libversion, interop_sourceid */
-EXPORT const char *SI32b0162a49ae8729(void) { return sqlite3_libversion(); }
+/* sqlite3_libversion_number */
 EXPORT int SI00b5de0dbe05adc8(void) { return sqlite3_libversion_number(); }
-EXPORT const char *SI609efcf96ea8408a(void) { return sqlite3_sourceid(); }
-EXPORT const char *SI075258fe7332f5c9(void) { return sqlite3_libversion(); }
-EXPORT const char *SIab3ed5feb3c43f0c(void) { return sqlite3_sourceid(); }
 
-/* sqlite3_bind_parameter_count, sqlite3_bind_parameter_name_interop, sqlite3_bind_parameter_index */
+/* sqlite3_bind_parameter_count, sqlite3_bind_parameter_name_interop */
 EXPORT int SI31a566678d8c54ab(sqlite3_stmt *stmt) { return sqlite3_bind_parameter_count(stmt); }
 EXPORT const char *SIa9b758d3ae2e9aea(sqlite3_stmt *stmt, int i, int *len) { return with_len(sqlite3_bind_parameter_name(stmt, i), len); }
-EXPORT int SIb3f045f05d2d1b0e(sqlite3_stmt *stmt, const char *name) { return sqlite3_bind_parameter_index(stmt, name); }
 
-/* sqlite3_bind_null, _int (and _uint), _int64 (and _uint64), _double, _text, _blob */
-EXPORT int SIa618e7f1e95b5c32(sqlite3_stmt *stmt, int i) { return sqlite3_bind_null(stmt, i); }
+/* sqlite3_bind_int (and _uint), sqlite3_bind_text */
 EXPORT int SIde347320a2d725fa(sqlite3_stmt *stmt, int i, int v) { return sqlite3_bind_int(stmt, i, v); }
-EXPORT int SI46481015c7f49c68(sqlite3_stmt *stmt, int i, sqlite3_int64 v) { return sqlite3_bind_int64(stmt, i, v); }
-EXPORT int SI5b7374ef2d63d8eb(sqlite3_stmt *stmt, int i, double v) { return sqlite3_bind_double(stmt, i, v); }
 EXPORT int SI2bc16556d60ccfcd(sqlite3_stmt *stmt, int i, const char *v, int n, void *d)
 {
     return sqlite3_bind_text(stmt, i, v, n, SQLITE_TRANSIENT);
 }
-EXPORT int SId6deafdcc0c75049(sqlite3_stmt *stmt, int i, const void *v, int n, void *d)
-{
-    return sqlite3_bind_blob(stmt, i, v, n, SQLITE_TRANSIENT);
-}
 
-/* sqlite3_column_count, _type, _int, _int64, _double, _bytes, _blob, _text_interop */
+/* sqlite3_column_count, _type, _int, _int64, _text_interop */
 EXPORT int SIf8ee6276be88ce12(sqlite3_stmt *stmt) { return sqlite3_column_count(stmt); }
 EXPORT int SI4983499b64278231(sqlite3_stmt *stmt, int i) { return sqlite3_column_type(stmt, i); }
 EXPORT int SIbff6307869d58daf(sqlite3_stmt *stmt, int i) { return sqlite3_column_int(stmt, i); }
 EXPORT sqlite3_int64 SIf8364af380546f2d(sqlite3_stmt *stmt, int i) { return sqlite3_column_int64(stmt, i); }
-EXPORT double SIa3f7b31190ce0815(sqlite3_stmt *stmt, int i) { return sqlite3_column_double(stmt, i); }
-EXPORT int SId99ac2a61d035e11(sqlite3_stmt *stmt, int i) { return sqlite3_column_bytes(stmt, i); }
-EXPORT const void *SIbc9b0b73a965892b(sqlite3_stmt *stmt, int i) { return sqlite3_column_blob(stmt, i); }
 EXPORT const char *SIe2cb515ade8c0235(sqlite3_stmt *stmt, int i, int *len)
 {
     const char *text = (const char *)sqlite3_column_text(stmt, i);
@@ -103,25 +82,21 @@ EXPORT const char *SIe2cb515ade8c0235(sqlite3_stmt *stmt, int i, int *len)
     return text;
 }
 
-/* sqlite3_column_name_interop, _decltype_interop, _database_name_interop, _table_name_interop, _origin_name_interop */
+/* sqlite3_column_name_interop, sqlite3_column_decltype_interop */
 EXPORT const char *SI64119fb980b7e962(sqlite3_stmt *stmt, int i, int *len) { return with_len(sqlite3_column_name(stmt, i), len); }
 EXPORT const char *SI8dd2c969f2a6a31e(sqlite3_stmt *stmt, int i, int *len) { return with_len(sqlite3_column_decltype(stmt, i), len); }
-EXPORT const char *SI7da3b9691a73b4a2(sqlite3_stmt *stmt, int i, int *len) { return with_len(sqlite3_column_database_name(stmt, i), len); }
-EXPORT const char *SI0fe7fecb92f1b44b(sqlite3_stmt *stmt, int i, int *len) { return with_len(sqlite3_column_table_name(stmt, i), len); }
-EXPORT const char *SIdeb28053ce71d5b4(sqlite3_stmt *stmt, int i, int *len) { return with_len(sqlite3_column_origin_name(stmt, i), len); }
 
 /* sqlite3_config_none, sqlite3_config_int, sqlite3_config_log: one entry point, the arguments that the option takes */
 EXPORT int SIa069da76968b7553(int op, void *a, void *b) { return sqlite3_config(op, a, b); }
 
 /* The hooks that a connection unsets when it closes: sqlite3_commit_hook, _rollback_hook, _update_hook,
-   _trace, _trace_v2, _set_authorizer, _busy_handler, _progress_handler */
+   _trace_v2, _set_authorizer, _busy_handler, _progress_handler */
 EXPORT void *SIfd52d1389825aac4(sqlite3 *db, int (*f)(void *), void *p) { return sqlite3_commit_hook(db, f, p); }
 EXPORT void *SIea4313bfab0cfe57(sqlite3 *db, void (*f)(void *), void *p) { return sqlite3_rollback_hook(db, f, p); }
 EXPORT void *SI546abd8b90c0f48d(sqlite3 *db, void (*f)(void *, int, const char *, const char *, sqlite3_int64), void *p)
 {
     return sqlite3_update_hook(db, f, p);
 }
-EXPORT void *SI824276b89178ecbe(sqlite3 *db, void (*f)(void *, const char *), void *p) { return sqlite3_trace(db, f, p); }
 EXPORT int SI3f8b1cdb4dc92eff(sqlite3 *db, unsigned mask, int (*f)(unsigned, void *, void *, void *), void *p)
 {
     return sqlite3_trace_v2(db, mask, f, p);
