@@ -86,14 +86,9 @@ namespace System.ServiceModel.DomainServices.Client
         }
     }
 
-    [Flags]
     public enum EntitySetOperations
     {
         None = 0,
-        Add = 1,
-        Edit = 2,
-        Remove = 4,
-        All = Add | Edit | Remove,
     }
 
     public abstract class EntitySet
