@@ -63,7 +63,7 @@ namespace SchoolHost
             if (context.Request.HttpMethod != "GET" || operation == null || !typeof(IEnumerable).IsAssignableFrom(operation.ReturnType))
             {
                 context.Response.StatusCode = 404;
-                body = "{\"Error\":\"No such operation: " + path + "\"}";
+                body = JsonSerializer.Serialize(new { Error = "No such operation: " + path });
             }
             else
             {
