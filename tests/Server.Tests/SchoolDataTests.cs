@@ -42,6 +42,9 @@ namespace SchoolTests
         {
             var departments = new DomainServiceSchool().GetDepartments().ToList();
             CollectionAssert.IsSubsetOf(Seeded, departments.Select(Describe).ToList());
+            var engineering = departments.Single(d => d.DepartmentID == 1);
+            Assert.AreEqual(1000m, engineering.Budget);
+            Assert.AreEqual(new DateTime(2011, 6, 12), engineering.StartDate);
         }
 
         [TestMethod]

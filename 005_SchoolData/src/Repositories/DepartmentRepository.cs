@@ -43,6 +43,9 @@ namespace SchoolData.Repositories
                 {
                     p.DepartmentID,
                     p.Name,
+                    p.Budget,
+                    p.StartDate,
+                    p.Administrator,
                     p.Courses
                 };
 
@@ -58,6 +61,9 @@ namespace SchoolData.Repositories
                 {
                     Name = r.Name,
                     DepartmentID = r.DepartmentID,
+                    Budget = r.Budget,
+                    StartDate = r.StartDate,
+                    Administrator = r.Administrator,
                     Courses = r.Courses
                 };
 
