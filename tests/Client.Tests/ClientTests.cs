@@ -62,6 +62,11 @@ namespace SchoolTests
             var composition = english.Courses.Single();
             Assert.AreEqual("Composition", composition.Title);
             Assert.AreSame(english, composition.Department);
+            var engineering = context.Departments.Single(d => d.DepartmentID == 1);
+            composition.Department = engineering;
+            Assert.AreEqual(1, composition.DepartmentID);
+            Assert.IsFalse(english.Courses.Any());
+            CollectionAssert.Contains(engineering.Courses.ToList(), composition);
         }
 
         [TestMethod]

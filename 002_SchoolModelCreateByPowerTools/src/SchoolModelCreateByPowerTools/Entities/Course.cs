@@ -237,6 +237,10 @@ namespace SchoolModelCreateByPowerTools.Entities
                     // Validation precedes the assignment. A rejected Department leaves the
                     // reference unchanged and raises no notification.
                     this.ValidateProperty("Department", value);
+                    // The foreign key follows the new department, so the edit is tracked and the
+                    // Courses of each department, which filter on DepartmentID, list the course
+                    // where it now is.
+                    this.DepartmentID = ((value != null) ? value.DepartmentID : default(int));
                     this._department.Entity = value;
                     this.RaisePropertyChanged("Department");
                 }
