@@ -212,7 +212,7 @@ namespace SchoolModelCreateByPowerTools.Entities
         /// <summary>
         /// Gets the 'Department' value.
         /// </summary>
-        [Association("Courses1234", "DepartmentID", "DepartmentID")]
+        [Association("Courses123", "DepartmentID", "DepartmentID")]
         public Department Department
         {
             get

@@ -22,7 +22,7 @@ namespace SchoolModelCreateByPowerTools.Entities {
         /// Links this DepartmentID to Department.DepartmentID; [Include] makes the related
         /// Department travel with each Course sent to the client.
         /// </summary>
-        [Association("Courses1234", "DepartmentID", "DepartmentID")]
+        [Association("Courses123", "DepartmentID", "DepartmentID")]
         [Include]
         public virtual Department Department { get; set; }
         public virtual OnlineCourse OnlineCourse { get; set; }
