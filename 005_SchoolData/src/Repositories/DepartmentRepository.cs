@@ -50,13 +50,14 @@ namespace SchoolData.Repositories
                 };
 
             // Runs the database query once, here, so the mapping below happens in memory.
-            var query2 = query.ToList();
+            var rows = query.ToList();
 
 
             // Builds new Department objects from the loaded rows; the context does not track them,
-            // so changes to them are not saved.
-            var query3 =
-                from r in query2
+            // so changes to them are not saved. Deferred over the list, so each enumeration makes
+            // new Department instances but does not query the database again.
+            return
+                from r in rows
                 select new Department
                 {
                     Name = r.Name,
@@ -66,12 +67,6 @@ namespace SchoolData.Repositories
                     Administrator = r.Administrator,
                     Courses = r.Courses
                 };
-
-
-
-            // Deferred over the list, so each enumeration makes new Department instances but does
-            // not query the database again.
-            return query3;
 
         }
 

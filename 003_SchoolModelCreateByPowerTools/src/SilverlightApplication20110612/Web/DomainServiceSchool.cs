@@ -20,8 +20,7 @@ namespace SilverlightApplication20110612.Web
         {
             // A new repository is created on every call, so no state is shared between requests.
             var repo = new DepartmentRepository();
-            var departments = repo.GetDepartments();
-            return departments;
+            return repo.GetDepartments();
         }
         public IEnumerable<Department> GetDepartmentsWithCourses()
         {
