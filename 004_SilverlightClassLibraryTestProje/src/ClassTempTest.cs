@@ -18,9 +18,9 @@ namespace SilverlightClassLibraryTestProject1
         {
             try
             {
-                SilverlightControl1 c = new SilverlightControl1();
+                new SilverlightControl1();
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 // Rethrowing without naming the exception keeps the original stack trace, so
                 // MSTest reports the failure where the constructor threw.

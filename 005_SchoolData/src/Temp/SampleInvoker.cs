@@ -24,7 +24,7 @@ namespace SchoolData
         {
             // Resolves to SchoolData.Temp.Socket through the using directive, not to a network
             // socket.
-            var s = new Socket();
+            new Socket();
 
         }
     }
